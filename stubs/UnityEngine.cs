@@ -82,11 +82,11 @@ namespace UnityEngine {
 
 		internal bool started;
 
-		private static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		private static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		//calls a private Start or Update as unity does, an exception is logged and the frame goes on
 		internal void Call(string methodName) {
-			string key = GetType().FullName + "." + methodName;
+			(Type, string) key = (GetType(), methodName);
 			MethodInfo method;
 
 			if (!methods.TryGetValue(key, out method)) {
