@@ -400,7 +400,7 @@ public class SceneManager : MonoBehaviour
 		all_scenes[2].actionSequence[1].choice2 = "Diamant mitnehmen";
 		all_scenes[2].actionSequence[1].nextAction2 = 6;
 		all_scenes[2].actionSequence[1].choice3 = "Notiz mitnehmen.";
-		all_scenes[2].actionSequence[1].nextAction3 = 10;
+		all_scenes[2].actionSequence[1].nextAction3 = 9;
 		all_scenes[2].actionSequence[1].choice4 = "Beides liegen lassen.";
 		all_scenes[2].actionSequence[1].nextAction4 = 12;
 
@@ -424,7 +424,7 @@ public class SceneManager : MonoBehaviour
 		all_scenes[2].actionSequence[9].showText = true;
 		all_scenes[2].actionSequence[9].actionText = "Du hast dich dafür entschieden nur die Tagebuchnotiz mitzunehmen!";
 		all_scenes[2].actionSequence[10].pickItem = true;
-		all_scenes[2].actionSequence[10].pickItemID = 1;
+		all_scenes[2].actionSequence[10].pickItemID = 2;
 		all_scenes[2].actionSequence[11].endScene = true;
 		
 		//Unterwahl 2 - Unterwahl 2
@@ -865,7 +865,7 @@ public class SceneManager : MonoBehaviour
 		all_scenes[9].actionSequence[2].choice2 = "Käse aufnehmen und einstecken.";
 		all_scenes[9].actionSequence[2].nextAction2 = 5;
 		all_scenes[9].actionSequence[2].choice3 = "Käse essen";
-		all_scenes[9].actionSequence[2].nextAction3 = 7;
+		all_scenes[9].actionSequence[2].nextAction3 = 8;
 		
 		// Unterantwortoption 1	
 		all_scenes[9].actionSequence[3].showText = true;
@@ -911,7 +911,7 @@ public class SceneManager : MonoBehaviour
 		all_scenes[10].actionSequence[2].choice2 = "Pilz mitnehmen.";
 		all_scenes[10].actionSequence[2].nextAction2 = 5;
 		all_scenes[10].actionSequence[2].choice3 = "Pilz essen";
-		all_scenes[10].actionSequence[2].nextAction3 = 7;
+		all_scenes[10].actionSequence[2].nextAction3 = 8;
 		
 		// Antwortoption 1	
 		all_scenes[10].actionSequence[3].showText = true;
@@ -1042,7 +1042,7 @@ public class SceneManager : MonoBehaviour
 		all_scenes[13].actionSequence[2].choice1 = "Goldmünze";
 		all_scenes[13].actionSequence[2].nextAction1 = 3;
         all_scenes[13].actionSequence[2].choice2 = "Silbermünze";
-		all_scenes[13].actionSequence[2].nextAction2 = 5;
+		all_scenes[13].actionSequence[2].nextAction2 = 6;
 		
 		// Antwortoption 1
 		all_scenes[13].actionSequence[3].showText = true;
@@ -1539,12 +1539,12 @@ public class SceneManager : MonoBehaviour
 		// show backgrounds[0].
 		uiBackground.mainTexture = backgrounds[all_scenes[curScene].backgroundSprite];
 		
-		// -1 means the scene has no decoration. Otherwise the sprite is set fully transparent so
-		// that a sceneObjectShow action can fade it in.
+		// The sprite is set fully transparent in every new scene, so the last scene's decoration is
+		// gone. -1 means the scene has no decoration; otherwise a sceneObjectShow action fades it in.
+		sceneDekoObject.color = new Color(sceneDekoObject.color.r, sceneDekoObject.color.g, sceneDekoObject.color.b, 0);
 		if(all_scenes[curScene].sceneDeko != -1)
 		{
 			sceneDekoObject.spriteName = scene_deko_images[all_scenes[curScene].sceneDeko];
-			sceneDekoObject.color = new Color(sceneDekoObject.color.r, sceneDekoObject.color.g, sceneDekoObject.color.b, 0);
 		}
 		
 		TweenAlpha tween = null;

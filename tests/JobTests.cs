@@ -85,7 +85,7 @@ public class JobTests {
 		string output = Game.Play("click click click 2 click left click click click click 3 click down click click click click 1 right");
 
 		Assert.Contains("background: background_6", output);
-		Assert.Contains("shown: deko_0 npc_2 npc_7 npc_1\nscroll: Du versuchst dich mit dem Mädchen", output);
+		Assert.Contains("shown: npc_2 npc_7 npc_1\nscroll: Du versuchst dich mit dem Mädchen", output);
 		Assert.EndsWith("game over: Fortsetzung folgt...\n", output);
 	}
 
