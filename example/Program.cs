@@ -157,7 +157,7 @@ public static class Program {
 			scroll.choices[i] = choiceObject.AddComponent<ControlChoice>();
 			scroll.choices[i].scrollMiddleSprite = Sprite(choiceObject.name + "_middle", 20);
 			scroll.choices[i].scrollRightSprite = Sprite(choiceObject.name + "_right", 20);
-			scroll.choices[i].choiceText = Label(choiceObject.name + "_text", 1280, 24);
+			scroll.choices[i].choiceText = Label(choiceObject.name + "_text", Screen.width, 24);
 			choiceObject.SetActive(false);
 		}
 
@@ -166,7 +166,7 @@ public static class Program {
 		manager.arrow_left = new GameObject("arrow_left").AddComponent<ControlArrow>();
 		manager.arrow_right = new GameObject("arrow_right").AddComponent<ControlArrow>();
 
-		UILabel gameOver = Label("game_over", 1280, 96);
+		UILabel gameOver = Label("game_over", Screen.width, 96);
 		gameOver.text = "Game Over";
 		manager.gameOverScreen = gameOver.gameObject;
 		manager.gameOverScreen.SetActive(false);
