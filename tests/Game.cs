@@ -6,7 +6,7 @@ using Xunit;
 //the engine stand-in is static, so the tests run one at a time
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-//plays the game through the example, as the program joins it
+//plays the game through the example
 static class Game {
 
 	//loads the level, lets the test set inspector values before the first frame and values of a run

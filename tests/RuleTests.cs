@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-//the rules that the jobs rest on
+//the rules that the game rests on
 public class RuleTests {
 
 	[Fact]

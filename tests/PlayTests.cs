@@ -3,8 +3,8 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-//one test a job, played with the example's commands
-public class JobTests {
+//the game played with the example's commands
+public class PlayTests {
 
 	[Fact]
 	public void StartShowsSceneZeroAndTypesTheOpeningText() {
